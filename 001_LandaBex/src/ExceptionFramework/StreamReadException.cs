@@ -1,0 +1,66 @@
+using System;
+using System.Xml.Schema;
+using System.Runtime.Serialization;
+
+namespace LandaBex.ExceptionFramework
+{
+	/// <summary>
+	/// Raised when reading a feed stream fails; carries no extra state beyond the base
+	/// FeedException.
+	/// </summary>
+	[Serializable]
+	[System.CLSCompliant( false )]
+	public class StreamReadException: FeedException
+	{
+		public StreamReadException( Exception innerException ) : base( innerException )
+		{
+		}
+
+		public StreamReadException( string message, Exception innerException ) : base( message, innerException )
+		{
+		}
+		
+		public StreamReadException( Exception innerException, string message, LoggingMode logMode ) : base( innerException, message, logMode )
+		{
+		}
+
+		/// <summary>
+		/// Passes file logging settings through unchanged to FeedException.
+		/// </summary>
+		public StreamReadException( Exception innerException, string message, string path, FileCreationMode fileMode, string fileName, string filePrefix ) : base( innerException, message, path, fileMode, fileName, filePrefix )
+		{
+		}
+		
+		public StreamReadException( Exception innerException, string message, string mailFrom, string mailto, string smtpServer, short smtpPort, string mailSubject ) : base( innerException, message, mailFrom, mailto, smtpServer, smtpPort, mailSubject )
+		{
+		}
+
+		public StreamReadException() : base()
+		{
+
+		}
+
+		public StreamReadException( string message ) : base( message )
+		{
+
+		}
+
+		/// <summary>
+		/// Deserialization constructor; restores only base-class state because this type adds no
+		/// fields.
+		/// </summary>
+		protected StreamReadException(SerializationInfo info, StreamingContext context) : base( info, context )
+		{
+		
+		}
+
+		/// <summary>
+		/// Adds nothing of its own; the override is kept so subclasses can extend serialization
+		/// consistently.
+		/// </summary>
+		public override void GetObjectData(SerializationInfo info, StreamingContext context) 
+		{
+			base.GetObjectData( info, context );
+		}
+	}
+}
