@@ -3,14 +3,12 @@ namespace Microsoft.Feeds.Interop {
     /// Represents the method that will handle the ErrorEvent event of a IFeedFolderEvents.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void IFeedFolderEvents_ErrorEventHandler();
     
     /// <summary>
     /// Represents the method that will handle the FeedDownloadCompletedEvent event of a IFeedFolderEvents.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public delegate void IFeedFolderEvents_FeedDownloadCompletedEventHandler(
                 [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string Path, 
                 [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.ComAliasNameAttribute("Microsoft.Feeds.Interop.FEEDS_DOWNLOAD_ERROR")] FEEDS_DOWNLOAD_ERROR Error);

@@ -12,6 +12,15 @@ namespace Microsoft.Feeds.Interop {
     public class FeedsManagerClass : IFeedsManager, FeedsManager {
 
         /// <summary>
+        /// The root folder of the common feed list, as an IDispatch object that callers cast to
+        /// IFeedFolder.
+        /// </summary>
+        [DispId(4096)]
+        public virtual extern object RootFolder { [DispId(4096)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        get; }
+
+        /// <summary>
         /// Each method keeps the DispId from the type library, so late-bound callers dispatch by
         /// this number and not by name or order. Renumbering one breaks those calls even though the
         /// code still compiles.

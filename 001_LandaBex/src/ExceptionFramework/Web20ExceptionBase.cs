@@ -5,6 +5,105 @@ using System.Runtime.Serialization;
 namespace LandaBex.ExceptionFramework
 {
 	/// <summary>
+	/// Base of every exception in the library. Besides the standard constructors, three kinds of
+	/// constructor record the incident as the exception is built: by a LoggingMode, into a log
+	/// file, or by mail.
+	/// </summary>
+	[CLSCompliant(false)]
+	[Serializable]
+	public class Web20ExceptionBase : Exception
+	{
+		/// <summary>
+		/// Where the LoggingMode constructor records the incident.
+		/// </summary>
+		public enum LoggingMode
+		{
+			/// <summary>The incident is not recorded.</summary>
+			None,
+			/// <summary>The incident is written to the trace listeners of System.Diagnostics.Trace.</summary>
+			Trace
+		}
+
+		/// <summary>
+		/// How the file constructor writes its log file.
+		/// </summary>
+		public enum FileCreationMode
+		{
+			/// <summary>The entry is added after those already in the file.</summary>
+			Append,
+			/// <summary>The file is started afresh with this entry.</summary>
+			Overwrite
+		}
+
+		#region Constructors
+		public Web20ExceptionBase()
+		{
+		}
+
+		public Web20ExceptionBase(string message) : base(message)
+		{
+		}
+
+		public Web20ExceptionBase(string message, Exception innerException) : base(message, innerException)
+		{
+		}
+
+		/// <summary>
+		/// Takes its message from the inner exception.
+		/// </summary>
+		public Web20ExceptionBase(Exception innerException)
+			: base(innerException == null ? null : innerException.Message, innerException)
+		{
+		}
+
+		public Web20ExceptionBase(Exception innerException, string message, LoggingMode logMode)
+			: base(message, innerException)
+		{
+			if (logMode == LoggingMode.Trace)
+				System.Diagnostics.Trace.TraceError(Incident());
+		}
+
+		/// <summary>
+		/// Writes the incident to the file filePrefix + fileName in path.
+		/// </summary>
+		public Web20ExceptionBase(Exception innerException, string message, string path, FileCreationMode fileMode, string fileName, string filePrefix)
+			: base(message, innerException)
+		{
+			string file = System.IO.Path.Combine(path, filePrefix + fileName);
+			if (fileMode == FileCreationMode.Append)
+				System.IO.File.AppendAllText(file, Incident());
+			else
+				System.IO.File.WriteAllText(file, Incident());
+		}
+
+		/// <summary>
+		/// Sends the incident by mail through the SMTP server smtpServer:smtpPort.
+		/// </summary>
+		public Web20ExceptionBase(Exception innerException, string message, string mailFrom, string mailto, string smtpServer, short smtpPort, string mailSubject)
+			: base(message, innerException)
+		{
+			using (System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient(smtpServer, smtpPort))
+			{
+				client.Send(mailFrom, mailto, mailSubject, Incident());
+			}
+		}
+
+		protected Web20ExceptionBase(SerializationInfo info, StreamingContext context) : base(info, context)
+		{
+		}
+		#endregion
+
+		/// <summary>
+		/// The text recorded for this incident: time, message and inner exception.
+		/// </summary>
+		private string Incident()
+		{
+			return string.Format("{0:u} {1}: {2}{3}{4}{3}", DateTime.Now, GetType().FullName, Message,
+				Environment.NewLine, InnerException);
+		}
+	}
+
+	/// <summary>
 	/// Custom exception.
 	/// </summary>
 	[CLSCompliant(false)]

@@ -38,7 +38,7 @@ namespace LandaBex.Feed
 		{
 			if(path!=null)
 			{
-				path= path.Replace("file:///","");
+				path= new Uri(path).LocalPath;
 
 				if(File.Exists(path)==false)
 					return null;

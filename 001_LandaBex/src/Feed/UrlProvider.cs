@@ -48,7 +48,7 @@ namespace LandaBex.Feed
 			// arguments.
 			if(feedUrl.UserInfo!=null && feedUrl.UserInfo.Length!=0)
 			{
-				Regex credentialPattern = new Regex("^(?<proto>[0-9A-Za-z]+://)(?<user>[0-9A-Za-z_@$]+):(?<pass>[0-9a-zA-Z_$]+)?@(?<url>[0-9A-Za-z^./]*)",RegexOptions.Compiled);
+				Regex credentialPattern = new Regex("^(?<proto>[0-9A-Za-z]+://)(?<user>[0-9A-Za-z_@$]+):(?<pass>[0-9a-zA-Z_$]+)?@(?<url>[0-9A-Za-z^./:]*)",RegexOptions.Compiled);
 				Match match = credentialPattern.Match(feedUrl.ToString());
 
 				userName = match.Groups["user"].Value;

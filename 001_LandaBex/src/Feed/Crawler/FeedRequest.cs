@@ -444,6 +444,7 @@ namespace LandaBex.Feed.Crawler
 
 				for (int i=0 ;i< ContentTypes.Count; i ++)
 				{
+					ftContentType = new FeedContentType();
 					switch (ContentTypes[i].ToString())
 					{
 						case "application/atom+xml":
@@ -1298,6 +1299,7 @@ namespace LandaBex.Feed.Crawler
 
                     // Without advance mode the parent page is searched a second time. _feeds is
                     // replaced with the result of that second call.
+                    response = null;
                     _feeds = Search(parentPage, fdFilter);
                     return _feeds;
 

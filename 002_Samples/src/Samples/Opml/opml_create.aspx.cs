@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using LandaBex.Opml;
-using LandaBex.RssFeed;
 using System.Resources;
 using LandaBex.ExceptionFramework;
 
