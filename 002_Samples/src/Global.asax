@@ -1,0 +1,1 @@
+<%@ Application Inherits="Samples.Samples.Samples.Global" %>

@@ -1,0 +1,1 @@
+../../../../004_Samples/src/Samples/Opml/opml.js
