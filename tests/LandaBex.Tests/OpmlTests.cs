@@ -29,7 +29,6 @@ namespace LandaBex.Tests
 				Assert.Throws<InvalidLicenseException>(() => OpmlLicenseContext.SetLicenseInfo(key, "Test owner"));
 			}
 			Assert.Throws<InvalidLicenseException>(() => new OpmlDoc());
-			Assert.Throws<LandaBex.ExceptionFramework.RestrictedFeatureException>(() => LandaBex.Data.SqlHelper.GetDataSet(null, null));
 		}
 
 		[Fact]

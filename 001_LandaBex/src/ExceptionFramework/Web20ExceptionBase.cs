@@ -98,7 +98,7 @@ namespace LandaBex.ExceptionFramework
 		/// </summary>
 		private string Incident()
 		{
-			return string.Format("{0:u} {1}: {2}{3}{4}{3}", DateTime.Now, GetType().FullName, Message,
+			return string.Format("{0:u} {1}: {2}{3}{4}{3}", DateTime.UtcNow, GetType().FullName, Message,
 				Environment.NewLine, InnerException);
 		}
 	}
