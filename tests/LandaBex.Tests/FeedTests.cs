@@ -101,6 +101,18 @@ namespace LandaBex.Tests
 		}
 
 		[Fact]
+		public void DiscoverOnTheSamePageFindsItsFeedsEachTime()
+		{
+			using (LocalServer server = new LocalServer())
+			{
+				string page = server.Add("page.html", "text/html", Page(server));
+
+				for (int i = 0; i < 3; i++)
+					Assert.Equal(2, new FeedCrawler().Discover(page, false, false).Count);
+			}
+		}
+
+		[Fact]
 		public void DiscoveredFeedsBecomeOpmlAndAreSelectedByTypeAndFilter()
 		{
 			using (LocalServer server = new LocalServer())

@@ -61,6 +61,7 @@ namespace LandaBex.Tests
 				{
 					byte[] body = Encoding.UTF8.GetBytes(page[1]);
 					response.ContentType = page[0];
+					response.ContentLength64 = body.Length;
 					response.OutputStream.Write(body, 0, body.Length);
 				}
 				response.Close();

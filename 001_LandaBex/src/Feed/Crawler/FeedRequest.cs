@@ -591,6 +591,7 @@ namespace LandaBex.Feed.Crawler
             StreamReader sr = new StreamReader(response.GetResponseStream());
 
             string page = sr.ReadToEnd();
+            response.Close();
 
             // The pattern is case-sensitive and literal. It only finds link tags written exactly
             // as '<link rel="alternate"' with rel as the first attribute and double quotes. The
@@ -898,6 +899,7 @@ namespace LandaBex.Feed.Crawler
                     StreamReader sr = new StreamReader(responseStream);
 
                     string page = sr.ReadToEnd();
+                    response.Close();
 
 
                     // Get all link from the parentpage
@@ -1006,6 +1008,7 @@ namespace LandaBex.Feed.Crawler
                                     fi.FeedTitle = strFoundTitle;
                                     fi.FeedContentType = response.ContentType;
                                     _feedRssCount=_feedRssCount+1;
+                                    response.Close();
 
                                 }
                                 catch (Exception e)
@@ -1044,6 +1047,7 @@ namespace LandaBex.Feed.Crawler
                                         fi.FeedTitle = strFoundTitle;
                                         fi.FeedContentType = response.ContentType;
                                         _feedAtomCount=_feedAtomCount+1;
+                                        response.Close();
 
                                     }
                                     catch (Exception e)
@@ -1224,6 +1228,7 @@ namespace LandaBex.Feed.Crawler
                                                 }
                                             }
 
+                                            response.Close();
                                         }
                                         catch (Exception e)
                                         {
@@ -1428,6 +1433,7 @@ namespace LandaBex.Feed.Crawler
                                     fi.FeedTitle = strFoundTitle;
                                     fi.FeedContentType = response.ContentType;
                                     _feedRssCount=_feedRssCount+1;
+                                    response.Close();
 
                                 }
                                 catch (Exception e)
@@ -1466,6 +1472,7 @@ namespace LandaBex.Feed.Crawler
                                         fi.FeedTitle = strFoundTitle;
                                         fi.FeedContentType = response.ContentType;
                                         _feedAtomCount=_feedAtomCount+1;
+                                        response.Close();
 
                                     }
                                     catch (Exception e)
@@ -1628,6 +1635,7 @@ namespace LandaBex.Feed.Crawler
                                                 }
                                             }
 
+                                            response.Close();
                                         }
                                         catch (Exception e)
                                         {
