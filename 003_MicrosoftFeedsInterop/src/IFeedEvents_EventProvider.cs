@@ -78,6 +78,9 @@ namespace Microsoft.Feeds.Interop
 		{
 			System.Threading.Monitor.Enter(this);
 			try {
+				if ((m_aEventSinkHelpers == null)) {
+					return;
+				}
 				// Count is read before RemoveAt; breaking straight after removal keeps the loop
 				// from indexing past the shortened list.
 				int count = m_aEventSinkHelpers.Count;
@@ -127,6 +130,9 @@ namespace Microsoft.Feeds.Interop
 		{
 			System.Threading.Monitor.Enter(this);
 			try {
+				if ((m_aEventSinkHelpers == null)) {
+					return;
+				}
 				// Same first-match removal and empty-list teardown as remove_FeedItemCountChanged;
 				// list and connection point are shared across every event, so removing the last
 				// handler of any kind releases them.
@@ -174,6 +180,9 @@ namespace Microsoft.Feeds.Interop
 		{
 			System.Threading.Monitor.Enter(this);
 			try {
+				if ((m_aEventSinkHelpers == null)) {
+					return;
+				}
 				int count = m_aEventSinkHelpers.Count;
 				for (int index = 0; (index < count); index = (index + 1)) {
 					Microsoft.Feeds.Interop.IFeedEvents_SinkHelper sinkHelper = ((Microsoft.Feeds.Interop.IFeedEvents_SinkHelper)(m_aEventSinkHelpers[index]));
@@ -218,6 +227,9 @@ namespace Microsoft.Feeds.Interop
 		{
 			System.Threading.Monitor.Enter(this);
 			try {
+				if ((m_aEventSinkHelpers == null)) {
+					return;
+				}
 				int count = m_aEventSinkHelpers.Count;
 				for (int index = 0; (index < count); index = (index + 1)) {
 					Microsoft.Feeds.Interop.IFeedEvents_SinkHelper sinkHelper = ((Microsoft.Feeds.Interop.IFeedEvents_SinkHelper)(m_aEventSinkHelpers[index]));
@@ -262,6 +274,9 @@ namespace Microsoft.Feeds.Interop
 		{
 			System.Threading.Monitor.Enter(this);
 			try {
+				if ((m_aEventSinkHelpers == null)) {
+					return;
+				}
 				int count = m_aEventSinkHelpers.Count;
 				for (int index = 0; (index < count); index = (index + 1)) {
 					Microsoft.Feeds.Interop.IFeedEvents_SinkHelper sinkHelper = ((Microsoft.Feeds.Interop.IFeedEvents_SinkHelper)(m_aEventSinkHelpers[index]));
@@ -306,6 +321,9 @@ namespace Microsoft.Feeds.Interop
 		{
 			System.Threading.Monitor.Enter(this);
 			try {
+				if ((m_aEventSinkHelpers == null)) {
+					return;
+				}
 				int count = m_aEventSinkHelpers.Count;
 				for (int index = 0; (index < count); index = (index + 1)) {
 					Microsoft.Feeds.Interop.IFeedEvents_SinkHelper sinkHelper = ((Microsoft.Feeds.Interop.IFeedEvents_SinkHelper)(m_aEventSinkHelpers[index]));
@@ -350,6 +368,9 @@ namespace Microsoft.Feeds.Interop
 		{
 			System.Threading.Monitor.Enter(this);
 			try {
+				if ((m_aEventSinkHelpers == null)) {
+					return;
+				}
 				int count = m_aEventSinkHelpers.Count;
 				for (int index = 0; (index < count); index = (index + 1)) {
 					Microsoft.Feeds.Interop.IFeedEvents_SinkHelper sinkHelper = ((Microsoft.Feeds.Interop.IFeedEvents_SinkHelper)(m_aEventSinkHelpers[index]));
@@ -394,6 +415,9 @@ namespace Microsoft.Feeds.Interop
 		{
 			System.Threading.Monitor.Enter(this);
 			try {
+				if ((m_aEventSinkHelpers == null)) {
+					return;
+				}
 				int count = m_aEventSinkHelpers.Count;
 				for (int index = 0; (index < count); index = (index + 1)) {
 					Microsoft.Feeds.Interop.IFeedEvents_SinkHelper sinkHelper = ((Microsoft.Feeds.Interop.IFeedEvents_SinkHelper)(m_aEventSinkHelpers[index]));

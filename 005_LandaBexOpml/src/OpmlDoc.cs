@@ -40,10 +40,11 @@ public class OpmlDoc
             serializer = new XmlSerializer(typeof(OpmlDoc));
         if (namespaces == null)
         {
-            namespaces = new XmlSerializerNamespaces();
+            XmlSerializerNamespaces emptyNamespaces = new XmlSerializerNamespaces();
             // An empty prefix mapped to an empty namespace stops the serializer from adding xsi
-            // and xsd declarations to the root.
-            namespaces.Add("", "");
+            // and xsd declarations to the root; it is published only once the mapping is in.
+            emptyNamespaces.Add("", "");
+            namespaces = emptyNamespaces;
         }
     }
 

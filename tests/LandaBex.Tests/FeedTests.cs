@@ -26,6 +26,8 @@ namespace LandaBex.Tests
 				Assert.Equal("<rss>open</rss>", Read(FeedManager.Load(open)));
 				Assert.Equal("<rss>locked</rss>", Read(FeedManager.Load(locked, "reader", "secret")));
 				Assert.Equal("<rss>locked</rss>", Read(FeedManager.Load(locked.Replace("http://", "http://reader:secret@"))));
+				string dotted = server.Add("locked-2.xml", "text/xml", "<rss>dotted</rss>", "a.reader:se-cret");
+				Assert.Equal("<rss>dotted</rss>", Read(FeedManager.Load(dotted.Replace("http://", "http://a.reader:se-cret@") + "?page=2")));
 				Assert.Throws<System.Net.WebException>(() => FeedManager.Load(locked, "reader", "wrong"));
 			}
 		}
@@ -127,6 +129,9 @@ namespace LandaBex.Tests
 					"<outline title=\"News\" type=\"Atom\" htmlUrl=\"" + page + "\" xmlUrl=\"" + server.Root + "news.atom\" />" +
 					"</body>" + Environment.NewLine + "</opml>", feeds.ToString());
 				Assert.Equal("News", feeds.GetFeeds(FeedType.Atom)[0].FeedTitle);
+				FeedInfo[] copy = new FeedInfo[2];
+				feeds.CopyTo(copy, 0);
+				Assert.Equal("News", copy[1].FeedTitle);
 
 				FeedFilter include = new FeedFilter();
 				include.IncludeFeedTypes.Add(FeedType.Atom);
@@ -140,7 +145,27 @@ namespace LandaBex.Tests
 				Assert.Equal("Main", ((FeedInfo)Assert.Single(excluded)).FeedTitle);
 
 				Assert.Empty(new FeedCrawler().Discover(page, new FeedFilter(), false, false));
+				FeedType[] types = new FeedType[1];
+				include.IncludeFeedTypes.CopyTo(types, 0);
+				Assert.Equal(FeedType.Atom, types[0]);
+				FeedContentTypeCollection contentTypes = new FeedContentTypeCollection();
+				contentTypes.Add(new FeedContentType());
+				contentTypes.CopyTo(new FeedContentType[1], 0);
+
+				string quoted = server.Add("quoted.html", "text/html", "<link rel=\"alternate\" type=\"application/rss+xml\" title=\"News & Views\" href=\"" + server.Root + "main.rss\">") + "?a=1&b=2";
+				System.Xml.Linq.XDocument opml = System.Xml.Linq.XDocument.Parse(new FeedCrawler().Discover(quoted, false, false).ToString());
+				Assert.Equal("News & Views", opml.Root.Element("body").Element("outline").Attribute("title").Value);
 			}
+		}
+
+		[Fact]
+		public void FeedEventsIgnoreRemovingAHandlerThatWasNeverAdded()
+		{
+			// Windows makes the event provider for a feed's connection point; Mono has no COM, so the test does.
+			Type provider = typeof(Microsoft.Feeds.Interop.IFeedEvents_Event).Assembly.GetType("Microsoft.Feeds.Interop.IFeedEvents_EventProvider");
+			Microsoft.Feeds.Interop.IFeedEvents_Event events = (Microsoft.Feeds.Interop.IFeedEvents_Event)Activator.CreateInstance(provider, new object[] { null });
+			events.remove_Error(delegate { });
+			events.remove_FeedRenamed(delegate { });
 		}
 
 		[Fact]

@@ -64,9 +64,8 @@ namespace LandaBex.Feed
 					// date.
 					string xml = feed.Xml(feed.ItemCount,FEEDS_XML_SORT_PROPERTY.FXSP_PUBDATE,FEEDS_XML_SORT_ORDER.FXSO_DESCENDING,FEEDS_XML_FILTER_FLAGS.FXFF_ALL,FEEDS_XML_INCLUDE_FLAGS.FXIF_CF_EXTENSIONS);
 					
-					// The XML is encoded with the system's default code page, so readers must
-					// decode the stream with the same encoding.
-					Stream resultStream = new MemoryStream(System.Text.Encoding.Default.GetBytes(xml));
+					// The XML is encoded as UTF-8, the encoding readers assume without a byte-order mark.
+					Stream resultStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml));
 					
 					if(resultStream!=null)
 						return resultStream;

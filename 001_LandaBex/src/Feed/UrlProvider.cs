@@ -41,14 +41,14 @@ namespace LandaBex.Feed
 			if(feedUrl==null)
 				return null;
 
-			if(Validator.IsValidUrl(feedUrl.ToString())==false)
+			if(Validator.IsValidUrl(feedUrl.AbsoluteUri)==false)
 				throw new InvalidFeedUrlException("feedUrl");
 
 			// Credentials written into the address take precedence over the userName and password
 			// arguments.
 			if(feedUrl.UserInfo!=null && feedUrl.UserInfo.Length!=0)
 			{
-				Regex credentialPattern = new Regex("^(?<proto>[0-9A-Za-z]+://)(?<user>[0-9A-Za-z_@$]+):(?<pass>[0-9a-zA-Z_$]+)?@(?<url>[0-9A-Za-z^./:]*)",RegexOptions.Compiled);
+				Regex credentialPattern = new Regex("^(?<proto>[0-9A-Za-z]+://)(?<user>[^:/]+):(?<pass>[^/]*)?@(?<url>.*)",RegexOptions.Compiled);
 				Match match = credentialPattern.Match(feedUrl.ToString());
 
 				userName = match.Groups["user"].Value;

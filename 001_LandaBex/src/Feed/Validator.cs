@@ -26,7 +26,7 @@ namespace LandaBex.Feed
 			if(sUrl!=null)
 			{
 				// The pattern is built again on every call.
-				Regex r = new Regex(@"(([a-zA-Z][0-9a-zA-Z+\-\.]*:)?/{0,2}[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)?(#[0-9a-zA-Z;/?:@&=+$\.\-_!~*'()%]+)?");
+				Regex r = new Regex(@"^([a-zA-Z][0-9a-zA-Z+\-\.]*:)?/{0,2}[0-9a-zA-Z;/?:@&=+$,\[\]\.\-_!~*'()%]+(#[0-9a-zA-Z;/?:@&=+$,\.\-_!~*'()%]+)?$");
 				
 				if(r.IsMatch(sUrl)==false)
 					return false;

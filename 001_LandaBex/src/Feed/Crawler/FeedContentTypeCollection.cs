@@ -36,11 +36,7 @@ namespace LandaBex.Feed.Crawler
 			return List.Contains(feedContentType);
 		}
 
-		/// <summary>
-		/// The array element type is FeedContentTypeCollection, not FeedContentType, so copying any
-		/// stored item into it fails at run time with a cast error.
-		/// </summary>
-		public void CopyTo(FeedContentTypeCollection[] array, int index)
+		public void CopyTo(FeedContentType[] array, int index)
 		{
 			List.CopyTo(array, index);
 		}

@@ -56,17 +56,21 @@ namespace LandaBex.Feed.Crawler
 			m_IgnoreUrls.Add("mov");
 			m_IgnoreUrls.Add("wmv");
 
-			// One instance is reused for every Add, so all four entries reference the same object
-			// and all end up as Rss with "application/rss+xml".
+			// A new instance for every Add, so each entry keeps its own type and content type.
 			FeedContentType feedContentType = new FeedContentType();
 			feedContentType.FeedType = FeedType.Atom;
 			feedContentType.ContentType = "application/atom+xml";
 			m_FeedContentType.Add(feedContentType);
+			feedContentType = new FeedContentType();
+			feedContentType.FeedType = FeedType.Atom;
 			feedContentType.ContentType = "application/x.atom+xml";
 			m_FeedContentType.Add(feedContentType);
+			feedContentType = new FeedContentType();
+			feedContentType.FeedType = FeedType.Atom;
 			feedContentType.ContentType = "application/x-atom+xml";
 			m_FeedContentType.Add(feedContentType);
 
+			feedContentType = new FeedContentType();
 			feedContentType.FeedType = FeedType.Rss;
 			feedContentType.ContentType = "application/rss+xml";
 			m_FeedContentType.Add(feedContentType);

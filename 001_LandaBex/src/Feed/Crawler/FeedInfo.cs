@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 
 namespace LandaBex.Feed.Crawler
 {
@@ -79,17 +80,17 @@ namespace LandaBex.Feed.Crawler
 		}
 
 		/// <summary>
-		/// Renders one OPML outline element; values are not XML-escaped and null members appear as
+		/// Renders one OPML outline element; values are XML-escaped and null members appear as
 		/// empty attributes.
 		/// </summary>
 		public override string ToString()
 		{
 			string returnValue;
 			returnValue = "<outline" + 
-				" title=\"" + FeedTitle + 
+				" title=\"" + SecurityElement.Escape(FeedTitle) + 
 				"\" type=\"" + FeedType.ToString() + 
-				"\" htmlUrl=\"" + FeedParent + 
-				"\" xmlUrl=\"" + FeedUrl + "\" />";
+				"\" htmlUrl=\"" + SecurityElement.Escape(Convert.ToString(FeedParent)) + 
+				"\" xmlUrl=\"" + SecurityElement.Escape(Convert.ToString(FeedUrl)) + "\" />";
 
 			return returnValue;
 		}

@@ -33,11 +33,7 @@ namespace LandaBex.Feed.Crawler
 			return List.Contains(feedInfo);
 		}
 
-		/// <summary>
-		/// The array element type is FeedInfoCollection, so copying stored FeedInfo items into it
-		/// fails at run time.
-		/// </summary>
-		public void CopyTo(FeedInfoCollection[] array, int index)
+		public void CopyTo(FeedInfo[] array, int index)
 		{
 			List.CopyTo(array, index);
 		}
@@ -92,9 +88,8 @@ namespace LandaBex.Feed.Crawler
 				break;
 			}
 
-			// Titles and URLs are appended without XML escaping, so a quote or ampersand in them
-			// yields malformed OPML.
-			strBuilder.Append("<title>" + title + "</title>");
+			// Titles and URLs are XML-escaped, so a quote or ampersand in them keeps the OPML well formed.
+			strBuilder.Append("<title>" + System.Security.SecurityElement.Escape(title) + "</title>");
 			strBuilder.Append(System.Environment.NewLine);
 			strBuilder.Append("</head>");
 			strBuilder.Append(System.Environment.NewLine);

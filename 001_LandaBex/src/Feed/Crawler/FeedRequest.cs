@@ -497,14 +497,14 @@ namespace LandaBex.Feed.Crawler
             // All all configuration from config file
             FeedCrawler crawler = new FeedCrawler();
 
-            // The crawler instance is local, so the user agent chosen here is not applied to the
-            // request.
+            // The crawler instance is local; the user agent chosen here is applied to the request.
             crawler.UserAgent = request.UserAgent;
 
             if (crawler.UserAgent == null)
             {
                 crawler.UserAgent = "LandaBex Feed Crawler";
             }
+            request.UserAgent = crawler.UserAgent;
 
             // Zero means the whole document, because AddRange is only called for a non-zero range.
             if (range != 0)
@@ -537,6 +537,7 @@ namespace LandaBex.Feed.Crawler
                 {
                     crawler.UserAgent = "LandaBex Feed Crawler";
                 }
+                request.UserAgent = crawler.UserAgent;
 
                 bool bln = ReadResponse();
 
@@ -893,7 +894,11 @@ namespace LandaBex.Feed.Crawler
 
                     // Refetches the parent page because the response read by the first Search has
                     // already been consumed. Any HTTP failure here returns null from ReadResponse,
-                    // and the dereference then throws out of this method.
+                    // and the feeds found so far are returned.
+                    if (response == null)
+                    {
+                        return _feeds;
+                    }
                     Stream responseStream = response.GetResponseStream();
 
                     StreamReader sr = new StreamReader(responseStream);
@@ -998,7 +1003,7 @@ namespace LandaBex.Feed.Crawler
                                     string rssFeed = srTextInputRss.ReadToEnd();
 
                                     // find the RSS title
-                                    Match m2 = Regex.Match(rssFeed, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                    Match m2 = Regex.Match(rssFeed, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                     string strFoundTitle = m2.Groups[0].Value;
 
 
@@ -1037,7 +1042,7 @@ namespace LandaBex.Feed.Crawler
                                         string atomFeed = srTextInput.ReadToEnd();
 
                                         // find the <title>title </title> tags
-                                        Match m2 = Regex.Match(atomFeed, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                        Match m2 = Regex.Match(atomFeed, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                         string strFoundTitle = m2.Groups[0].Value;
 
 
@@ -1116,7 +1121,7 @@ namespace LandaBex.Feed.Crawler
 
                                                     string pageContents = sr1.ReadToEnd();
 
-                                                    Match m2 = Regex.Match(pageContents, "(?<=<(title)>).*(?=<\\/\\1>)", RegexOptions.IgnoreCase);
+                                                    Match m2 = Regex.Match(pageContents, "(?<=<(title)>).*?(?=<\\/\\1>)", RegexOptions.IgnoreCase);
                                                     string foundTitle = m2.Groups[0].Value;
                                                     fi.FeedUrl = new Uri(url);
                                                     fi.FeedParent = parentPage;
@@ -1177,7 +1182,7 @@ namespace LandaBex.Feed.Crawler
                                                     if (feedXML.IndexOf("<rss ") != -1)
                                                     {
                                                         feedFound = true;
-                                                        Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                                        Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                                         string foundTitle2 = m3.Groups[0].Value;
 
                                                         fi.FeedParent = parentPage;
@@ -1194,7 +1199,7 @@ namespace LandaBex.Feed.Crawler
                                                             (feedXML.IndexOf("http://purl.org/rss/1.0/") != -1))
                                                         {
                                                             feedFound = true;
-                                                            Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                                            Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                                             string foundTitle2 = m3.Groups[0].Value;
                                                             fi.FeedParent = parentPage;
                                                             fi.FeedType = FeedType.Rss;
@@ -1208,7 +1213,7 @@ namespace LandaBex.Feed.Crawler
                                                             if (feedXML.IndexOf("<feed ") != -1)
                                                             {
                                                                 feedFound = true;
-                                                                Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                                                Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                                                 string foundTitle2 = m3.Groups[0].Value;
 
                                                                 fi.FeedParent = parentPage;
@@ -1421,7 +1426,7 @@ namespace LandaBex.Feed.Crawler
                                     string rssFeed = srTextInput.ReadToEnd();
 
                                     // find the RSS title
-                                    Match m2 = Regex.Match(rssFeed, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                    Match m2 = Regex.Match(rssFeed, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                     string strFoundTitle = m2.Groups[0].Value;
 
 
@@ -1462,7 +1467,7 @@ namespace LandaBex.Feed.Crawler
                                         string atomFeed = srTextInput.ReadToEnd();
 
                                         // find the <title>title </title> tags
-                                        Match m2 = Regex.Match(atomFeed, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                        Match m2 = Regex.Match(atomFeed, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                         string strFoundTitle = m2.Groups[0].Value;
 
 
@@ -1533,7 +1538,7 @@ namespace LandaBex.Feed.Crawler
 
                                                     string pageContents = sr1.ReadToEnd();
 
-                                                    Match m2 = Regex.Match(pageContents, "(?<=<(title)>).*(?=<\\/\\1>)", RegexOptions.IgnoreCase);
+                                                    Match m2 = Regex.Match(pageContents, "(?<=<(title)>).*?(?=<\\/\\1>)", RegexOptions.IgnoreCase);
                                                     string foundTitle = m2.Groups[0].Value;
                                                     fi.FeedUrl = new Uri(url);
                                                     fi.FeedParent = new Uri(url);
@@ -1582,7 +1587,7 @@ namespace LandaBex.Feed.Crawler
                                                     if (feedXML.IndexOf("<rss ") != -1)
                                                     {
                                                         feedFound = true;
-                                                        Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                                        Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                                         string foundTitle2 = m3.Groups[0].Value;
 
                                                         fi.FeedParent = new Uri(url);
@@ -1599,7 +1604,7 @@ namespace LandaBex.Feed.Crawler
                                                             (feedXML.IndexOf("http://purl.org/rss/1.0/") != -1))
                                                         {
                                                             feedFound = true;
-                                                            Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                                            Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                                             string foundTitle2 = m3.Groups[0].Value;
                                                             fi.FeedParent = new Uri(url);
                                                             fi.FeedType = FeedType.Rss;
@@ -1613,7 +1618,7 @@ namespace LandaBex.Feed.Crawler
                                                             if (feedXML.IndexOf("<feed ") != -1)
                                                             {
                                                                 feedFound = true;
-                                                                Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*(?=<\\/\\1>)");
+                                                                Match m3 = Regex.Match(feedXML, "(?<=<(title)>).*?(?=<\\/\\1>)");
                                                                 string foundTitle2 = m3.Groups[0].Value;
 
                                                                 fi.FeedParent = new Uri(url);

@@ -34,11 +34,7 @@ namespace LandaBex.Feed.Crawler
 			return List.Contains(feedType);
 		}
 
-		/// <summary>
-		/// The array element type is FeedTypeCollection, so copying stored FeedType values into it
-		/// fails at run time.
-		/// </summary>
-		public void CopyTo(FeedTypeCollection[] array, int index)
+		public void CopyTo(FeedType[] array, int index)
 		{
 			List.CopyTo(array, index);
 		}
