@@ -40,15 +40,19 @@ namespace LandaBex.Tests
 			Assert.Contains("<a id=\"hlViewError\" OnClick=\"return ShowError();\" href=\"#\">View error</a>", browser.Html);
 		}
 
-		[Fact]
-		public void CombineAddsATypedAddressAndRemovesTheSelectedOne()
+		[Theory]
+		[InlineData(CSharp)]
+		[InlineData(Second)]
+		public void CombineAddsATypedAddressAndRemovesTheSelectedOne(string site)
 		{
 			SiteClient browser = new SiteClient();
-			browser.Get(CSharp + "OpmlCombine.aspx");
+			browser.Get(site + "OpmlCombine.aspx");
 			browser.Click("btnAddUrls");
 			browser.Click("btnAddUrls", new Dictionary<string, string> { { "Source", "rdtxt" }, { "txtEnterUrl", "127.0.0.1:8080/mine.xml" } });
+			browser.Click("btnAddUrls", new Dictionary<string, string> { { "Source", "rdtxt" }, { "txtEnterUrl", "https://127.0.0.1:8080/theirs.xml" } });
 			string list = browser.Html.Substring(browser.Html.IndexOf("id=\"lbURL\""));
 			Assert.Contains("<option value=\"http://127.0.0.1:8080/mine.xml\">", list);
+			Assert.Contains("<option value=\"https://127.0.0.1:8080/theirs.xml\">", list);
 			Assert.Contains("<option value=\"" + Sample10 + "\">", list);
 
 			browser.Click("btnRemove", new Dictionary<string, string> { { "lbURL", Sample10 } });

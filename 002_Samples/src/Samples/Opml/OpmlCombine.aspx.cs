@@ -59,7 +59,7 @@ namespace Samples.Samples.Opml
 				rdddl.Attributes.Add("OnClick", "return EnableDisable();");
 				rdtxt.Attributes.Add("OnClick", "return EnableDisable();");
 
-				txtHeadTitle.Text = stringManager.GetString("strOwner");
+				txtHeadTitle.Text = stringManager.GetString("strHeadTitle");
 				txtHeadOwner.Text = stringManager.GetString("strOwner");
 
 				btnAddUrls.Attributes.Add("OnClick","return AddUrls();");
@@ -113,7 +113,7 @@ namespace Samples.Samples.Opml
 			}
 			else if(rdtxt.Checked)
 			{
-				if(!txtEnterUrl.Text.ToUpper().StartsWith("http://".ToUpper()))
+				if(!txtEnterUrl.Text.ToUpper().StartsWith("http://".ToUpper()) && !txtEnterUrl.Text.ToUpper().StartsWith("https://".ToUpper()))
 					txtEnterUrl.Text = "http://" + txtEnterUrl.Text;
 
 				lbURL.Items.Add(txtEnterUrl.Text);
@@ -176,12 +176,14 @@ namespace Samples.Samples.Opml
 				oDoc.Version = "2.0";
 				oDoc.Head.Title = txtHeadTitle.Text;
 				oDoc.Head.OwnerName = txtHeadOwner.Text;
-				oDoc.Head.DateCreated = DateTime.Now.ToString();
+				oDoc.Head.DateCreated = DateTime.UtcNow.ToString("r");
 
 				//add all outlines
 				for(int j= 0 ; j<lbURL.Items.Count; j++)
 				{
 					OpmlDoc feeds;
+					if(!AddressCheck.IsAllowed(lbURL.Items[j].Value))
+						throw new ArgumentOutOfRangeException("lbURL");
 					feeds = OpmlDoc.Load(lbURL.Items[j].Value);
 
 					foreach (Outline objOutline in feeds.Body.Outlines)

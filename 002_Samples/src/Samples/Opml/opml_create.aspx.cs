@@ -84,6 +84,10 @@ namespace Samples.Samples.Opml
 		public OpmlCreate()
 		{
 			lock(__ENCList) {
+				// References to pages already collected are dropped, so the list holds live pages only.
+				for(int i = __ENCList.Count - 1; i >= 0; i--)
+					if(!((WeakReference)__ENCList[i]).IsAlive)
+						__ENCList.RemoveAt(i);
 				__ENCList.Add(new WeakReference(this));
 			}
 			
@@ -135,11 +139,11 @@ namespace Samples.Samples.Opml
 				doc.Version = ddlVersions.SelectedItem.Text;
 				doc.Head.Title=  txtHeadTitle.Text;	
 				doc.Head.OwnerName = txtOwner.Text;
-				doc.Head.DateCreated = System.DateTime.Now.ToString();
+				doc.Head.DateCreated = System.DateTime.UtcNow.ToString("r");
 
 				
 				if(ddlVersions.SelectedItem.Text.Equals("2.0")){
-					if(!txtOwnerId.Text.ToUpper().StartsWith("http://".ToUpper()))
+					if(!txtOwnerId.Text.ToUpper().StartsWith("http://".ToUpper()) && !txtOwnerId.Text.ToUpper().StartsWith("https://".ToUpper()))
 						txtOwnerId.Text = "http://" + txtOwnerId.Text;
 					doc.Head.OwnerId = txtOwnerId.Text;
 				}

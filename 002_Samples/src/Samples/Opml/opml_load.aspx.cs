@@ -43,6 +43,10 @@ namespace Samples.Samples.Opml
 		public OpmlLoad()
 		{
 			lock(__ENCList) {
+				// References to pages already collected are dropped, so the list holds live pages only.
+				for(int i = __ENCList.Count - 1; i >= 0; i--)
+					if(!((WeakReference)__ENCList[i]).IsAlive)
+						__ENCList.RemoveAt(i);
 				__ENCList.Add(new WeakReference(this));
 			}
 			
@@ -96,8 +100,10 @@ namespace Samples.Samples.Opml
 					txtUrl.Enabled = false;
 					txtUrl.Text = stringManager.GetString("strHttp");
 				}else{
-					if(!txtUrl.Text.ToUpper().StartsWith("http://".ToUpper()))
+					if(!txtUrl.Text.ToUpper().StartsWith("http://".ToUpper()) && !txtUrl.Text.ToUpper().StartsWith("https://".ToUpper()))
 						txtUrl.Text = "http://" + txtUrl.Text;
+					if(!AddressCheck.IsAllowed(txtUrl.Text))
+						throw new ArgumentOutOfRangeException("txtUrl");
 					doc = OpmlDoc.Load(txtUrl.Text);
 					txtUrl.Enabled = true;
 					ddlURL.Enabled = false;
@@ -272,10 +278,23 @@ namespace Samples.Samples.Opml
 
 			// Calling a function to fill the Items of the Feed(OPML)
 			table1 = OpmlGridOutline(doc.Body.Outlines);
+			HtmlEncodeValues(table);
+			HtmlEncodeValues(table1);
 			dataSet.Tables.Add(table);
 			dataSet.Tables.Add(table1);
 
 			return dataSet;
+		}
+
+		// The grids show each value as text, so markup in a document is encoded before it is bound.
+		private static void HtmlEncodeValues(DataTable table){
+			foreach(DataRow row in table.Rows){
+				foreach(DataColumn column in table.Columns){
+					string value = row[column] as string;
+					if(value != null)
+						row[column] = HttpUtility.HtmlEncode(value);
+				}
+			}
 		}
 		
 		private DataTable OpmlGridOutline(OutlineCollection outlineCol){
@@ -425,11 +444,11 @@ namespace Samples.Samples.Opml
 
 		private String XMLEncoding(String stitle){
 			System.Text.StringBuilder source = new System.Text.StringBuilder(stitle);
-			source.Replace("&amp;","&");
 			source.Replace("&apos;","'");
 			source.Replace("&quot;","\"");
 			source.Replace("&lt;","<");
 			source.Replace("&gt;",">");
+			source.Replace("&amp;","&");
 			source.Replace("\n","");
 			source.Replace("\r","");
 			return source.ToString().Trim();

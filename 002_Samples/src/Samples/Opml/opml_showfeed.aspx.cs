@@ -24,6 +24,10 @@ namespace Samples.Samples.Opml
 		public OpmlShowFeed()
 		{
 			lock(__ENCList) {
+				// References to pages already collected are dropped, so the list holds live pages only.
+				for(int i = __ENCList.Count - 1; i >= 0; i--)
+					if(!((WeakReference)__ENCList[i]).IsAlive)
+						__ENCList.RemoveAt(i);
 				__ENCList.Add(new WeakReference(this));
 			}
 		}

@@ -25,6 +25,10 @@ namespace Samples.Samples.Opml
 		public OpmlShowStream()
 		{
 			lock(__ENCList) {
+				// References to pages already collected are dropped, so the list holds live pages only.
+				for(int i = __ENCList.Count - 1; i >= 0; i--)
+					if(!((WeakReference)__ENCList[i]).IsAlive)
+						__ENCList.RemoveAt(i);
 				__ENCList.Add(new WeakReference(this));
 			}
 		}
@@ -42,14 +46,14 @@ namespace Samples.Samples.Opml
 				if(Request.QueryString["url"] != null) {
 					try{
 						string url = Request.QueryString["url"];
-						Uri uri;
-						if(!Uri.TryCreate(url, UriKind.Absolute, out uri) || (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps))
+						if(!AddressCheck.IsAllowed(url))
 							throw new ArgumentOutOfRangeException("url");
 						OpmlDoc doc = LandaBex.Opml.OpmlDoc.Load(url);
 						// Here OPML Object is converting into XML and printed on the response channel
 						doc.WebSend(Response);  
 						// End
 					}catch(Exception e1){
+						Response.ContentType = "text/plain";
 						Response.Write(e1.Message.ToString());
 					}
 				}

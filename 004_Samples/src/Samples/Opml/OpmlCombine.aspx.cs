@@ -57,7 +57,7 @@ namespace Samples.Opml
 				rdddl.Attributes.Add("OnClick","return EnableDisable();");
 				rdtxt.Attributes.Add("OnClick","return EnableDisable();");
 				/// Set the text to value from resource file
-				txtHeadTitle.Text = stringManager.GetString("strOwner");
+				txtHeadTitle.Text = stringManager.GetString("strHeadTitle");
 				txtHeadOwner.Text = stringManager.GetString("strOwner");
 				btnAddUrls.Attributes.Add("OnClick","return AddUrls();");
 				btnAggregate.Attributes.Add("OnClick","return Aggregate();");
@@ -116,7 +116,7 @@ namespace Samples.Opml
 			else if(rdtxt.Checked)
 			{
 				/// Check whether URL starts with http; if not following text will be added at the begining
-				if(!(txtEnterUrl.Text.ToUpper().StartsWith("http://".ToUpper())))
+				if(!(txtEnterUrl.Text.ToUpper().StartsWith("http://".ToUpper())) && !(txtEnterUrl.Text.ToUpper().StartsWith("https://".ToUpper())))
 					txtEnterUrl.Text = "http://" + txtEnterUrl.Text;
 
 				lbURL.Items.Add(txtEnterUrl.Text.ToString());
@@ -204,11 +204,13 @@ namespace Samples.Opml
 				objNewDoc.Version = "2.0";
 				objNewDoc.Head.Title = txtHeadTitle.Text;
 				objNewDoc.Head.OwnerName = txtHeadOwner.Text;
-				objNewDoc.Head.DateCreated = DateTime.Now.ToString();
+				objNewDoc.Head.DateCreated = DateTime.UtcNow.ToString("r");
 
 				/// Iterate through the ListBox to load values from each URL
 				for(int i =0 ; i <= lbURL.Items.Count -1; i ++)
 				{
+					if(!AddressCheck.IsAllowed(lbURL.Items[i].Value))
+						throw new ArgumentOutOfRangeException("lbURL");
 					OpmlDoc objOpmlDoc = OpmlDoc.Load(lbURL.Items[i].Value);
 
 					foreach(Outline objOutline in objOpmlDoc.Body.Outlines)

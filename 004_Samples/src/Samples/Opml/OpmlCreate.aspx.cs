@@ -93,12 +93,12 @@ namespace Samples.Opml
 				objOpmlDoc.Version=ddlVersions.SelectedItem.Text;
 				objOpmlDoc.Head.Title=txtHeadTitle.Text;
 				objOpmlDoc.Head.OwnerName=txtOwner.Text;
-				objOpmlDoc.Head.DateCreated = DateTime.Now.ToString();
+				objOpmlDoc.Head.DateCreated = DateTime.UtcNow.ToString("r");
 				/// Check whether selected Dropdown control is 'Opml 2.0'
 				if(ddlVersions.SelectedItem.Text.Equals("2.0"))
 				{
 					/// Check whether URL starts with http; if not following text will be added at the begining
-					if(!(txtOwnerId.Text.ToUpper().StartsWith("http://".ToUpper())))
+					if(!(txtOwnerId.Text.ToUpper().StartsWith("http://".ToUpper())) && !(txtOwnerId.Text.ToUpper().StartsWith("https://".ToUpper())))
 						txtOwnerId.Text = "http://" + txtOwnerId.Text;
 					objOpmlDoc.Head.OwnerId = txtOwnerId.Text;
 				}

@@ -81,6 +81,8 @@ namespace Samples.Opml
 				{
 					if (!txtUrl.Text.ToUpper().StartsWith("http://".ToUpper()) && !txtUrl.Text.ToUpper().StartsWith("https://".ToUpper()))
 						txtUrl.Text = "http://" + txtUrl.Text;
+					if (!AddressCheck.IsAllowed(txtUrl.Text))
+						throw new ArgumentOutOfRangeException("txtUrl");
 
 					doc = OpmlDoc.Load(txtUrl.Text);
 
@@ -493,11 +495,11 @@ namespace Samples.Opml
 		private string XMLEncoding(string stitle)
 		{
 			System.Text.StringBuilder strfeed = new System.Text.StringBuilder(stitle);
-			strfeed = strfeed.Replace("&amp;", "");
 			strfeed = strfeed.Replace("&apos;", "\'");
 			strfeed = strfeed.Replace("&quot;", "\"");
 			strfeed = strfeed.Replace("&lt;", "<");
 			strfeed = strfeed.Replace("&gt;", ">");
+			strfeed = strfeed.Replace("&amp;", "&");
 			strfeed = strfeed.Replace("\n", "");
 			strfeed = strfeed.Replace("\r", "");
 			return strfeed.ToString().Trim();

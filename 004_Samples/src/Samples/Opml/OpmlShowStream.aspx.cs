@@ -30,6 +30,9 @@ namespace Samples.Opml
 				{
 					try
 					{
+						/// Only addresses that AddressCheck allows are fetched
+						if(!AddressCheck.IsAllowed(Request.QueryString["url"]))
+							throw new ArgumentOutOfRangeException("url");
 						/// Loads the Opml Document from the URL string  
 						OpmlDoc objOpmlDoc = LandaBex.Opml.OpmlDoc.Load(Request.QueryString["url"]);
 						/// WebSend of OpmlDoc will display the data. 
@@ -38,7 +41,8 @@ namespace Samples.Opml
 					}
 					catch(Exception exp)
 					{
-						/// If execption throws while retrieving URL then will be displayed in the response. 
+						/// If execption throws while retrieving URL then will be displayed in the response as text. 
+						Response.ContentType = "text/plain";
 						Response.Write(exp.Message.ToString());	
 					}
 				}

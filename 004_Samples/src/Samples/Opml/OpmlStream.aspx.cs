@@ -105,8 +105,10 @@ namespace Samples.Opml
 				else
 				{
 					/// Check whether URL starts with http; if not following text will be added at the begining
-					if(!(txtURL.Text.ToUpper().StartsWith("http://".ToUpper())))
+					if(!(txtURL.Text.ToUpper().StartsWith("http://".ToUpper())) && !(txtURL.Text.ToUpper().StartsWith("https://".ToUpper())))
 						txtURL.Text = "http://" + txtURL.Text;
+					if(!AddressCheck.IsAllowed(txtURL.Text))
+						throw new ArgumentOutOfRangeException("txtURL");
 					/// Load the Opml Stream from entered URL
 					objOpmlDoc = LandaBex.Opml.OpmlDoc.Load(txtURL.Text.ToString());
 					txtURL.Enabled =true;
