@@ -30,9 +30,9 @@ public class OpmlDoc
         Assembly.GetExecutingAssembly());
 
     /// <summary>
-    /// Internal method to load resources.
+    /// Builds the serializer and the empty namespace mapping on first use.
     /// </summary>
-    private static void IntializeSerializer()
+    private static void InitializeSerializer()
     {
         // Lazy static setup without locking; concurrent first calls may each build a serializer,
         // and the last one written is kept.
@@ -75,7 +75,7 @@ public class OpmlDoc
         if (fileName == null)
             throw new OpmlException(new ArgumentNullException(stringManager.GetString
                 ("msgNoFilename")));
-        IntializeSerializer();
+        InitializeSerializer();
         XmlTextReader reader;
         // Constructing here runs the license check even though the deserialized object replaces
         // this instance.
@@ -122,7 +122,7 @@ public class OpmlDoc
         if (fileName == null)
             throw new OpmlException(new ArgumentNullException(stringManager.GetString
                 ("msgNoFilename")));
-        IntializeSerializer();
+        InitializeSerializer();
 
         FileStream writer;
         try
@@ -162,7 +162,7 @@ public class OpmlDoc
         if (response == null)
             throw new OpmlException(new ArgumentNullException(stringManager.GetString
                 ("msgNullResponse")));
-        IntializeSerializer();
+        InitializeSerializer();
 
         // The content type is set before serializing, since headers cannot change once output has
         // been sent.

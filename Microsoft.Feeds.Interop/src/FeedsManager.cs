@@ -6,7 +6,7 @@ namespace Microsoft.Feeds.Interop {
     ///The feeds manager interface: what CommonFeedListProvider calls on the Windows RSS Platform.</summary>
     [ComImport()]
     [Guid("A74029CC-1F1A-4906-88F0-810638D86591")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IFeedsManager {
 
         /// <summary>

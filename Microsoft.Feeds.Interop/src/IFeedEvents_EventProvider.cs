@@ -43,7 +43,7 @@ namespace Microsoft.Feeds.Interop
             // Throws if the container has no such connection point; the caller's add then fails
             // inside the lock and nothing is recorded.
             m_ConnectionPointContainer.FindConnectionPoint(ref CIID_Tmp, out pCP);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		

@@ -7,8 +7,8 @@ namespace Microsoft.Feeds.Interop {
     ///The class FeedsManagerClass implements the COM object 'feeds manager class'. If a variable is typed as FeedsManagerClass, you should use the interface FeedsManager instead.</summary>
     [ComImport()]
     [Guid("FAEB54C4-F66F-4806-83A0-805299F5E3AD")]
-    [TypeLibType(2)]
-    [ClassInterface((short)0)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
     public class FeedsManagerClass : IFeedsManager, FeedsManager {
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Microsoft.Feeds.Interop {
     ///Represents the Feed object model, that is used to download/inspect/store feeds.</summary>
     [ComImport()]
     [Guid("F7F915D8-2EDE-42BC-98E7-A5D05063A757")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IFeed {
 
         /// <summary>
@@ -418,7 +418,7 @@ namespace Microsoft.Feeds.Interop {
     ///Represents the Feed Enclosure.</summary>
     [ComImport()]
     [Guid("361C26F7-90A4-4E67-AE09-3A36A546436A")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IFeedEnclosure {
 
         /// <summary>

@@ -76,12 +76,12 @@ namespace LandaBex.Data
 		/// <summary>
 		/// Dispose method to dispose all the collection in the class.
 		/// </summary>
-		/// <param name="bValue"></param>
-		protected virtual void Dispose(bool bValue)
+		/// <param name="disposing"></param>
+		protected virtual void Dispose(bool disposing)
 		{
 			try
 			{
-				if (!bValue)
+				if (!disposing)
 				{
 					System.GC.SuppressFinalize(this);
 				}

@@ -98,8 +98,7 @@ namespace LandaBex.Data
 				// The connection is left open on return because the reader still needs it. Closing
 				// it is the caller's job, unlike the other helpers.
 				cmd.Connection = cn;
-				SqlDataReader r = cmd.ExecuteReader();
-				return r;
+				return cmd.ExecuteReader();
 			}
 			catch(System.Data.SqlClient.SqlException e)
 			{
@@ -124,7 +123,7 @@ namespace LandaBex.Data
 			Validate();
 			// Records whether this call opened the connection. Only then is it closed in finally,
 			// so a connection the caller opened stays open.
-			bool bValue = false;
+			bool openedHere = false;
 
 			if(cn == null)
 				throw new DataException(new System.ArgumentNullException("cn"));
@@ -141,7 +140,7 @@ namespace LandaBex.Data
 				if(cn.State != ConnectionState.Open) 
 				{
 					cn.Open();
-					bValue = true;
+					openedHere = true;
 				}	
 				cmd.Connection = cn;
 				SqlDataAdapter adapter = new SqlDataAdapter(cmd);
@@ -158,7 +157,7 @@ namespace LandaBex.Data
 			}
 			finally
 			{
-				if((bValue) && (cn.State == System.Data.ConnectionState.Open))
+				if((openedHere) && (cn.State == System.Data.ConnectionState.Open))
 				{
 					cn.Close();
 				}
@@ -173,7 +172,7 @@ namespace LandaBex.Data
 		public static DataSet GetDataSet(System.Data.SqlClient.SqlConnection cn, System.Data.SqlClient.SqlCommand cmd)
 		{
 			Validate();
-			bool bValue = false;
+			bool openedHere = false;
 			if(cn == null)
 				throw new DataException(new System.ArgumentNullException("cn"));
 
@@ -187,7 +186,7 @@ namespace LandaBex.Data
 			if(cn.State != ConnectionState.Open) 
 			{
 				cn.Open();
-				bValue = true;
+				openedHere = true;
 			}	
 			cmd.Connection = cn;
 			SqlDataAdapter a = new SqlDataAdapter(cmd);
@@ -207,7 +206,7 @@ namespace LandaBex.Data
 			}
 			finally
 			{
-				if((bValue) && (cn.State == System.Data.ConnectionState.Open))
+				if((openedHere) && (cn.State == System.Data.ConnectionState.Open))
 				{
 					cn.Close();
 				}
@@ -222,7 +221,7 @@ namespace LandaBex.Data
 		public static string ExecuteScalar(SqlConnection cn, SqlCommand cmd)
 		{
 			Validate();
-			bool bValue = false;
+			bool openedHere = false;
 			if(cn == null)
 				throw new DataException(new System.ArgumentNullException("cn"));
 
@@ -237,7 +236,7 @@ namespace LandaBex.Data
 				if(cn.State != ConnectionState.Open) 
 				{
 					cn.Open();
-					bValue = true;
+					openedHere = true;
 				}	
 				cmd.Connection = cn;
 				oValue = cmd.ExecuteScalar();
@@ -265,7 +264,7 @@ namespace LandaBex.Data
 			}
 			finally
 			{
-				if((bValue) && (cn.State == ConnectionState.Open))
+				if((openedHere) && (cn.State == ConnectionState.Open))
 				{
 					cn.Close();
 				}
@@ -281,7 +280,7 @@ namespace LandaBex.Data
 		public static double ExecuteNonQuery(SqlConnection cn, SqlCommand cmd)
 		{
 			Validate();
-			bool bValue = false;
+			bool openedHere = false;
 			if(cn == null)
 				throw new DataException(new System.ArgumentNullException("cn"));
 
@@ -296,7 +295,7 @@ namespace LandaBex.Data
 				if(cn.State != ConnectionState.Open) 
 				{
 					cn.Open();
-					bValue = true;
+					openedHere = true;
 				}		
 				cmd.Connection = cn;
 				iRecordAffected = cmd.ExecuteNonQuery();	
@@ -311,7 +310,7 @@ namespace LandaBex.Data
 			}
 			finally
 			{
-				if((bValue) && (cn.State == ConnectionState.Open))
+				if((openedHere) && (cn.State == ConnectionState.Open))
 				{
 					cn.Close();
 				}
@@ -332,7 +331,7 @@ namespace LandaBex.Data
 		public static SqlCommand GenerateCommand(SqlConnection connection, MethodInfo method, object[] values, string sqlCommandText, System.Data.CommandType sqlCommandType)
 		{
 			Validate();
-			bool bValue = false;
+			bool openedHere = false;
 			if(connection == null)
 				throw new DataException(new System.ArgumentNullException("connection"));
 
@@ -349,7 +348,7 @@ namespace LandaBex.Data
 				if(connection.State != ConnectionState.Open) 
 				{
 					connection.Open();
-					bValue = true;
+					openedHere = true;
 				}
 																																	
 				if(method == null)
@@ -395,7 +394,7 @@ namespace LandaBex.Data
 			}
 			finally
 			{
-				if((bValue) && (connection.State == ConnectionState.Open))
+				if((openedHere) && (connection.State == ConnectionState.Open))
 				{
 					connection.Close();
 				}

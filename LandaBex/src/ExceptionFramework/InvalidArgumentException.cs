@@ -106,7 +106,7 @@ namespace LandaBex.ExceptionFramework
             // although the base constructor receives the same info first.
             if (info != null)
             {
-                _ArgumentName = (string)info.GetString("_ArgumentName");
+                _ArgumentName = info.GetString("_ArgumentName");
             }
         }
 

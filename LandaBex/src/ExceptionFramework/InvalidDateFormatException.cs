@@ -118,8 +118,8 @@ namespace LandaBex.ExceptionFramework
             {
                 // Url is stored as an object and cast back, so a null Url round-trips as null.
                 _Url = (Uri)info.GetValue("_Url", typeof(System.Uri));
-                _Path = (string)info.GetString("_Path");
-                _ElementName = (string)info.GetString("_ElementName");
+                _Path = info.GetString("_Path");
+                _ElementName = info.GetString("_ElementName");
             }
         }
 

@@ -107,7 +107,7 @@ namespace LandaBex.ExceptionFramework
             // Skips restoring the field when info is null, rather than failing here.
             if (info != null)
             {
-                _AttributeName = (string)info.GetString("_AttributeName");
+                _AttributeName = info.GetString("_AttributeName");
             }
         }
 

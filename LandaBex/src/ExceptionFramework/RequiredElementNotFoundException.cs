@@ -123,8 +123,8 @@ namespace LandaBex.ExceptionFramework
                 // Url comes back through GetValue with the Uri type, so a null Url round-trips as
                 // null.
                 _Url = (Uri)info.GetValue("_Url", typeof(System.Uri));
-                _Path = (string)info.GetString("_Path");
-                _ElementName = (string)info.GetString("_ElementName");
+                _Path = info.GetString("_Path");
+                _ElementName = info.GetString("_ElementName");
             }
         }
 

@@ -65,12 +65,7 @@ namespace LandaBex.Feed
 					string xml = feed.Xml(feed.ItemCount,FEEDS_XML_SORT_PROPERTY.FXSP_PUBDATE,FEEDS_XML_SORT_ORDER.FXSO_DESCENDING,FEEDS_XML_FILTER_FLAGS.FXFF_ALL,FEEDS_XML_INCLUDE_FLAGS.FXIF_CF_EXTENSIONS);
 					
 					// The XML is encoded as UTF-8, the encoding readers assume without a byte-order mark.
-					Stream resultStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml));
-					
-					if(resultStream!=null)
-						return resultStream;
-
-					return null;
+					return new MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml));
 				}
 			
 				return null;

@@ -32,7 +32,7 @@ namespace LandaBex.Feed
         /// The string fields start empty, so a default FeedError returns empty strings rather than
         /// null. Element alone starts null.
         /// </summary>
-        private string messsge = "";
+        private string message = "";
         /// <summary>
         /// Returns or sets the error message
         /// </summary>
@@ -40,11 +40,11 @@ namespace LandaBex.Feed
         {
             get
             {
-                return messsge;
+                return message;
             }
             set
             {
-                messsge = value;
+                message = value;
             }
         }
 

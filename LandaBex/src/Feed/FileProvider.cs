@@ -43,17 +43,10 @@ namespace LandaBex.Feed
 				if(File.Exists(path)==false)
 					return null;
 
-				Stream resultStream =null;
-
 				// FileShare.ReadWrite lets other processes keep writing to the file while it is
 				// being read.
-				resultStream =new FileStream(path.ToString(),FileMode.Open,FileAccess.Read,
+				return new FileStream(path,FileMode.Open,FileAccess.Read,
 					FileShare.ReadWrite);
-					
-				if(resultStream!=null)
-					return resultStream;
-
-				return null;
 			}
 
 			return null;

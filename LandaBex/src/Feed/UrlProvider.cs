@@ -70,12 +70,7 @@ namespace LandaBex.Feed
 			// Throws WebException when the request fails or the server returns an error status.
 			// The caller must dispose of the returned stream to release the connection.
 			HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-			Stream resultStream = response.GetResponseStream();
-
-			if(resultStream!=null)
-				return resultStream;
-
-			return null;
+			return response.GetResponseStream();
 		}
 
 		#endregion

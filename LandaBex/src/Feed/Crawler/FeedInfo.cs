@@ -85,14 +85,11 @@ namespace LandaBex.Feed.Crawler
 		/// </summary>
 		public override string ToString()
 		{
-			string returnValue;
-			returnValue = "<outline" + 
+			return "<outline" + 
 				" title=\"" + SecurityElement.Escape(FeedTitle) + 
 				"\" type=\"" + FeedType.ToString() + 
 				"\" htmlUrl=\"" + SecurityElement.Escape(Convert.ToString(FeedParent)) + 
 				"\" xmlUrl=\"" + SecurityElement.Escape(Convert.ToString(FeedUrl)) + "\" />";
-
-			return returnValue;
 		}
 	}
 }

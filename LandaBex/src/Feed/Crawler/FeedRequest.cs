@@ -512,9 +512,7 @@ namespace LandaBex.Feed.Crawler
                 request.AddRange(0, range);
             }
 
-            bool bolResponseRead = ReadResponse();
-
-            if (!bolResponseRead)
+            if (!ReadResponse())
             {
                 return null;
             }
@@ -539,9 +537,7 @@ namespace LandaBex.Feed.Crawler
                 }
                 request.UserAgent = crawler.UserAgent;
 
-                bool bln = ReadResponse();
-
-                if (bln)
+                if (ReadResponse())
                 {
                     return response;
                 }
@@ -715,7 +711,7 @@ namespace LandaBex.Feed.Crawler
         /// FeedParent is left unset because no page address is known. Each tag that fails is
         /// recorded and skipped.
         /// </summary>
-        internal FeedInfoCollection Search(string htmlStream, FeedFilter fdFilter)
+        internal FeedInfoCollection Search(string html, FeedFilter fdFilter)
         {
             int _feedAtomCount = 0;
             int _feedRssCount = 0;
@@ -724,12 +720,10 @@ namespace LandaBex.Feed.Crawler
 
             FeedInfoCollection feeds=new FeedInfoCollection();
 
-            string page = htmlStream;
-
             string pattern = "<link rel=\"alternate\".*?>";
             Regex r = new Regex(pattern);
 
-            MatchCollection mc = r.Matches(page);
+            MatchCollection mc = r.Matches(html);
             
             // loop through the link tag html tags
             foreach (Match m in mc)
@@ -865,12 +859,12 @@ namespace LandaBex.Feed.Crawler
                 if (_rootDomain.IndexOf(".") == _rootDomain.LastIndexOf("."))
                 {
                     string[] _splitArray = _rootDomain.Split('.');
-                    domain = _splitArray[0].ToString();
+                    domain = _splitArray[0];
                 }
                 else
                 {
                     string[] _splitArray = _rootDomain.Split('.');
-                    domain = _splitArray[1].ToString();
+                    domain = _splitArray[1];
                 }
             }
 
@@ -918,7 +912,7 @@ namespace LandaBex.Feed.Crawler
                     {
                         feedFound = false;
 
-                        FeedInfo fi = new FeedInfo(); ;
+                        FeedInfo fi = new FeedInfo();
 
 
                         // extract the feed url from the <a ....href attrib value </a> html tag
@@ -1098,14 +1092,13 @@ namespace LandaBex.Feed.Crawler
                                             string contentType = response.ContentType;
 
 
-                                            FeedContentTypeCollection types = new FeedContentTypeCollection();
                                             // The content-type list is also built once and cached
                                             // statically. Matching is exact and case-sensitive
                                             // against the whole header. A header with parameters,
                                             // such as "application/rss+xml; charset=utf-8", does
                                             // not match here and falls through to the body
                                             // sniffing below.
-                                            types = getConfigContentTypes();
+                                            FeedContentTypeCollection types = getConfigContentTypes();
                 
                                             for (int i=0;i < types.Count; i ++)
                                             {
@@ -1277,25 +1270,22 @@ namespace LandaBex.Feed.Crawler
                                 // add the feed info object in the collection
                                 if (toAdd)
                                 {
-                                    if (toAdd)
-                                    {
-                                        switch (fi.FeedType)
-                                        { 
-                                            case FeedType.Atom:
-                                            {
-                                                _feedCount=_feedCount+1;
-                                                break;
-                                            }
-                                            case FeedType.Rss:
-                                            {
-                                                _feedCount=_feedCount+1;
-                                                break;
-                                            }
-                                            default:
-                                                break;
-                                        }   
-                                        _feeds.Add(fi);
-                                    }
+                                    switch (fi.FeedType)
+                                    { 
+                                        case FeedType.Atom:
+                                        {
+                                            _feedCount=_feedCount+1;
+                                            break;
+                                        }
+                                        case FeedType.Rss:
+                                        {
+                                            _feedCount=_feedCount+1;
+                                            break;
+                                        }
+                                        default:
+                                            break;
+                                    }   
+                                    _feeds.Add(fi);
                                 }
                             }
 
@@ -1337,16 +1327,16 @@ namespace LandaBex.Feed.Crawler
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
             // get the content from the Stream passed in
-            string filecontent;
+            string line;
 
-            StreamReader sTolong = new StreamReader(htmlStream);
+            StreamReader reader = new StreamReader(htmlStream);
 
             // get the string from the Stream passed in
-            while ((filecontent = sTolong.ReadLine()) != null)
+            while ((line = reader.ReadLine()) != null)
             {
-                if (filecontent.Length > 0)
+                if (line.Length > 0)
                 {
-                    sb.Append(filecontent);
+                    sb.Append(line);
                 }
             }
 
@@ -1377,7 +1367,7 @@ namespace LandaBex.Feed.Crawler
                     {
                         feedFound = false;
 
-                        FeedInfo fi = new FeedInfo();;
+                        FeedInfo fi = new FeedInfo();
 
 
                         // extract the feed url from the <a ....href attrib value </a> html tag
@@ -1521,8 +1511,7 @@ namespace LandaBex.Feed.Crawler
                                             // parse the Content-Type in the headers to find out 
                                             // what is in the stream
 
-                                            FeedContentTypeCollection types = new FeedContentTypeCollection();
-                                            types = getConfigContentTypes();
+                                            FeedContentTypeCollection types = getConfigContentTypes();
                 
                                             for (int i=0;i < types.Count; i ++)
                                             {
@@ -1680,25 +1669,22 @@ namespace LandaBex.Feed.Crawler
                                 // add the feed info object in the collection
                                 if (toAdd)
                                 {
-                                    if (toAdd)
-                                    {
-                                        switch (fi.FeedType)
-                                        { 
-                                            case FeedType.Atom:
-                                            {
-                                                _feedCount=_feedCount+1;
-                                                break;
-                                            }
-                                            case FeedType.Rss:
-                                            {
-                                                _feedCount=_feedCount+1;
-                                                break;
-                                            }
-                                            default:
-                                                break;
-                                        }   
-                                        _feeds.Add(fi);
-                                    }
+                                    switch (fi.FeedType)
+                                    { 
+                                        case FeedType.Atom:
+                                        {
+                                            _feedCount=_feedCount+1;
+                                            break;
+                                        }
+                                        case FeedType.Rss:
+                                        {
+                                            _feedCount=_feedCount+1;
+                                            break;
+                                        }
+                                        default:
+                                            break;
+                                    }   
+                                    _feeds.Add(fi);
                                 }
                             }
 
