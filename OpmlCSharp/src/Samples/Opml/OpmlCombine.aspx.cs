@@ -109,7 +109,7 @@ namespace Samples.Opml
 			/// Check whether Dropdown is used to enter URL or not
 			if(rdddl.Checked)
 			{
-				lbURL.Items.Add(ddlUrls.SelectedValue.ToString());
+				lbURL.Items.Add(ddlUrls.SelectedValue);
 				txtEnterUrl.Enabled=false;
 				ddlUrls.Enabled=true;
 			}
@@ -119,7 +119,7 @@ namespace Samples.Opml
 				if(!(txtEnterUrl.Text.ToUpper().StartsWith("http://".ToUpper())) && !(txtEnterUrl.Text.ToUpper().StartsWith("https://".ToUpper())))
 					txtEnterUrl.Text = "http://" + txtEnterUrl.Text;
 
-				lbURL.Items.Add(txtEnterUrl.Text.ToString());
+				lbURL.Items.Add(txtEnterUrl.Text);
 				ddlUrls.Enabled=false;
 				txtEnterUrl.Enabled=true;
 				/// Set the text to "http://" from resource file

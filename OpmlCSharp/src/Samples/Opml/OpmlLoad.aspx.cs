@@ -63,8 +63,6 @@ namespace Samples.Opml
 		protected void btnLoad_Click(object sender, EventArgs e)
 		{
 			OpmlDoc doc = null;
-			DataSet ds = new DataSet();
-			ds.Locale = CultureInfo.InvariantCulture;
 
 			try
 			{
@@ -72,7 +70,7 @@ namespace Samples.Opml
 
 				if (rdSelectUrl.Checked)
 				{
-					doc = OpmlDoc.Load(ddlURL.SelectedValue.ToString());
+					doc = OpmlDoc.Load(ddlURL.SelectedValue);
 					ddlURL.Enabled = true;
 					txtUrl.Enabled = false;
 					txtUrl.Text = stringManager.GetString("strHttp");
@@ -90,7 +88,7 @@ namespace Samples.Opml
 					ddlURL.Enabled = false;
 				}
 
-				ds = OpmlLoadGrid(doc);
+				DataSet ds = OpmlLoadGrid(doc);
 				dgRssFeed.DataSource = ds.Tables[0];
 				dgRssFeed.DataBind();
 
@@ -180,119 +178,117 @@ namespace Samples.Opml
 			ds.Locale = CultureInfo.InvariantCulture;
 			DataTable dt = new DataTable("OpmlTable");
 			dt.Locale = CultureInfo.InvariantCulture;
-			DataTable outlinedt = new DataTable("OutlineTable");
-			outlinedt.Locale = CultureInfo.InvariantCulture;
-			DataColumn dc = new DataColumn("Element", System.Type.GetType("System.String"));
-			dt.Columns.Add(dc);
+			DataColumn elementColumn = new DataColumn("Element", System.Type.GetType("System.String"));
+			dt.Columns.Add(elementColumn);
 
-			DataColumn idc = new DataColumn("Attribute/Tag", System.Type.GetType("System.String"));
-			dt.Columns.Add(idc);
+			DataColumn attributeColumn = new DataColumn("Attribute/Tag", System.Type.GetType("System.String"));
+			dt.Columns.Add(attributeColumn);
 
-			DataColumn ddc = new DataColumn("Value", System.Type.GetType("System.String"));
-			dt.Columns.Add(ddc);
+			DataColumn valueColumn = new DataColumn("Value", System.Type.GetType("System.String"));
+			dt.Columns.Add(valueColumn);
 
-			DataRow ddr = dt.NewRow();
-			ddr["Attribute/Tag"] = "Version";
-			ddr["Value"] = doc.Version;
-			dt.Rows.Add(ddr);
+			DataRow row = dt.NewRow();
+			row["Attribute/Tag"] = "Version";
+			row["Value"] = doc.Version;
+			dt.Rows.Add(row);
 
 			if (doc.Head.Title != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Title";
-				ddr["Value"] = doc.Head.Title;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Title";
+				row["Value"] = doc.Head.Title;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.DateCreated != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Date Created";
-				ddr["Value"] = doc.Head.DateCreated;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Date Created";
+				row["Value"] = doc.Head.DateCreated;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.DateModified != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Date Modified";
-				ddr["Value"] = doc.Head.DateModified;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Date Modified";
+				row["Value"] = doc.Head.DateModified;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.OwnerName != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Owner Name";
-				ddr["Value"] = doc.Head.OwnerName;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Owner Name";
+				row["Value"] = doc.Head.OwnerName;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.OwnerEmail != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Owner Email";
-				ddr["Value"] = doc.Head.OwnerEmail;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Owner Email";
+				row["Value"] = doc.Head.OwnerEmail;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.ExpansionState != null)
 			{
                 if (doc.Head.ExpansionState.Length != 0)
                 {
-                    ddr = dt.NewRow();
-                    ddr["Element"] = "Expansion State";
-                    ddr["Value"] = doc.Head.ExpansionState;
-                    dt.Rows.Add(ddr);
+                    row = dt.NewRow();
+                    row["Element"] = "Expansion State";
+                    row["Value"] = doc.Head.ExpansionState;
+                    dt.Rows.Add(row);
                 }
 			}
 			if (doc.Head.VertScrollState != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "VertScrollState";
-				ddr["Value"] = doc.Head.VertScrollState;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "VertScrollState";
+				row["Value"] = doc.Head.VertScrollState;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.WindowTop != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Window Top";
-				ddr["Value"] = doc.Head.WindowTop;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Window Top";
+				row["Value"] = doc.Head.WindowTop;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.WindowLeft != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Window Left";
-				ddr["Value"] = doc.Head.WindowLeft;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Window Left";
+				row["Value"] = doc.Head.WindowLeft;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.WindowBottom != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Window Bottom";
-				ddr["Value"] = doc.Head.WindowBottom;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Window Bottom";
+				row["Value"] = doc.Head.WindowBottom;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.WindowRight != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Window Right";
-				ddr["Value"] = doc.Head.WindowRight;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Window Right";
+				row["Value"] = doc.Head.WindowRight;
+				dt.Rows.Add(row);
 			}
 			if (doc.Head.OwnerId != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Owner Id";
-				ddr["Value"] = doc.Head.OwnerId;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Owner Id";
+				row["Value"] = doc.Head.OwnerId;
+				dt.Rows.Add(row);
 			}
 
 			if (doc.Head.Docs != null)
 			{
-				ddr = dt.NewRow();
-				ddr["Element"] = "Docs";
-				ddr["Value"] = doc.Head.Docs;
-				dt.Rows.Add(ddr);
+				row = dt.NewRow();
+				row["Element"] = "Docs";
+				row["Value"] = doc.Head.Docs;
+				dt.Rows.Add(row);
 			}
 
-			outlinedt = OpmlGridOutline(doc.Body.Outlines);
+			DataTable outlinedt = OpmlGridOutline(doc.Body.Outlines);
 
 			HtmlEncodeValues(dt);
 			HtmlEncodeValues(outlinedt);

@@ -29,14 +29,13 @@ namespace Samples.Opml
 				{
 					try
 					{
-						OpmlDoc objOpmlDoc;  
-						objOpmlDoc = (OpmlDoc)(Session["FeedShow"]);
+						OpmlDoc objOpmlDoc = (OpmlDoc)(Session["FeedShow"]);
 						objOpmlDoc.WebSend(Response);
 					}
 					catch(Exception exp)
 					{
 						/// If execption throws while retrieving Session then will be displayed in the response. 
-						Response.Write(exp.Message.ToString());
+						Response.Write(exp.Message);
 					}
 				}
 			}		

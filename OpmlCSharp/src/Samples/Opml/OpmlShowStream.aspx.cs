@@ -43,7 +43,7 @@ namespace Samples.Opml
 					{
 						/// If execption throws while retrieving URL then will be displayed in the response as text. 
 						Response.ContentType = "text/plain";
-						Response.Write(exp.Message.ToString());	
+						Response.Write(exp.Message);	
 					}
 				}
 			}		

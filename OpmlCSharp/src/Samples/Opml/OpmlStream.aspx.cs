@@ -95,12 +95,12 @@ namespace Samples.Opml
 				if(rdSelectUrl.Checked)
 				{   
 					/// Load the Opml Stream from selected URL
-					objOpmlDoc = LandaBex.Opml.OpmlDoc.Load(ddlURL.SelectedValue.ToString());
+					objOpmlDoc = LandaBex.Opml.OpmlDoc.Load(ddlURL.SelectedValue);
 					ddlURL.Enabled = true;
 					txtURL.Enabled =false;
 					/// Register ClientScriptBlock to open a new Window and display the Feed 
 					/// in the ShowOpml
-					ClientScript.RegisterClientScriptBlock(typeof(string),"","<script language='javascript'>window.open('OpmlShowStream.aspx?url="+HttpUtility.UrlEncode(ddlURL.SelectedValue.ToString())+"');</script>");
+					ClientScript.RegisterClientScriptBlock(typeof(string),"","<script language='javascript'>window.open('OpmlShowStream.aspx?url="+HttpUtility.UrlEncode(ddlURL.SelectedValue)+"');</script>");
 				}
 				else
 				{
@@ -110,12 +110,12 @@ namespace Samples.Opml
 					if(!AddressCheck.IsAllowed(txtURL.Text))
 						throw new ArgumentOutOfRangeException("txtURL");
 					/// Load the Opml Stream from entered URL
-					objOpmlDoc = LandaBex.Opml.OpmlDoc.Load(txtURL.Text.ToString());
+					objOpmlDoc = LandaBex.Opml.OpmlDoc.Load(txtURL.Text);
 					txtURL.Enabled =true;
 					ddlURL.Enabled =false;
 					/// Register ClientScriptBlock to open a new Window and display the Feed 
 					/// in the ShowOpml
-					ClientScript.RegisterClientScriptBlock(typeof(string),"","<script language='javascript'>window.open('OpmlShowStream.aspx?url="+HttpUtility.UrlEncode(txtURL.Text.ToString())+"');</script>");
+					ClientScript.RegisterClientScriptBlock(typeof(string),"","<script language='javascript'>window.open('OpmlShowStream.aspx?url="+HttpUtility.UrlEncode(txtURL.Text)+"');</script>");
 				}
 				hlViewError.Text = stringManager.GetString("strBlank");
 				hlViewError.NavigateUrl = stringManager.GetString("strBlank");

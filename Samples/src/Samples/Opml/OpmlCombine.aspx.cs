@@ -273,35 +273,35 @@ namespace Samples.Samples.Opml
 		private bool ApplyConstraint(Outline objOutline)
 		{
 			//enforce filteing
-			string strFilteringItem, strFilteringOpration;
+			string strFilteringItem, strFilteringOperation;
 			if (txtKeyword.Text.Length == 0) 
 			{ 
 				return true; 
 			} 
 
 			strFilteringItem = FilterItem();
-			strFilteringOpration = FilterOperation();
+			strFilteringOperation = FilterOperation();
 
 			//start of if
 			if (strFilteringItem == "title")
 			{
 				if (objOutline.Title != null)
 				{
-					if (strFilteringOpration == "startswith")
+					if (strFilteringOperation == "startswith")
 					{
 						if (objOutline.Title.ToLower().StartsWith(txtKeyword.Text.ToLower()))
 							return true;
 
 						return false;
 					}
-					else if (strFilteringOpration == "endswith")
+					else if (strFilteringOperation == "endswith")
 					{
 						if (objOutline.Title.ToLower().EndsWith(txtKeyword.Text.ToLower()))
 							return true;
 
 						return false;
 					}
-					else if (strFilteringOpration == "contains")
+					else if (strFilteringOperation == "contains")
 					{
 						if (objOutline.Title.ToLower().IndexOf(txtKeyword.Text.ToLower()) == -1)
 							return false;
@@ -309,14 +309,14 @@ namespace Samples.Samples.Opml
 						return true;
 
 					}
-					else if (strFilteringOpration == "equals")
+					else if (strFilteringOperation == "equals")
 					{
 						if (String.Compare(objOutline.Title, txtKeyword.Text, true, System.Globalization.CultureInfo.CurrentCulture) == 0)
 							return true;
 
 						return false;
 					}
-					else if (strFilteringOpration == "notequals")
+					else if (strFilteringOperation == "notequals")
 					{
 						if (String.Compare(objOutline.Title, txtKeyword.Text, true, System.Globalization.CultureInfo.CurrentCulture) != 0)
 							return true;
@@ -330,35 +330,35 @@ namespace Samples.Samples.Opml
 			{
 				if (objOutline.Description != null)
 				{
-					if (strFilteringOpration == "startswith")
+					if (strFilteringOperation == "startswith")
 					{
 						if (objOutline.Description.ToLower().StartsWith(txtKeyword.Text.ToLower()))
 							return true;
 
 						return false;
 					}
-					else if (strFilteringOpration == "endswith")
+					else if (strFilteringOperation == "endswith")
 					{
 						if (objOutline.Description.ToLower().EndsWith(txtKeyword.Text.ToLower()))
 							return true;
 
 						return false;
 					}
-					else if (strFilteringOpration == "contains")
+					else if (strFilteringOperation == "contains")
 					{
 						if (objOutline.Description.ToLower().IndexOf(txtKeyword.Text.ToLower()) == -1)
 							return false;
 						
 						return true;
 					}
-					else if (strFilteringOpration == "equals")
+					else if (strFilteringOperation == "equals")
 					{
 						if (String.Compare(objOutline.Description, txtKeyword.Text, true, System.Globalization.CultureInfo.CurrentCulture) == 0)
 							return true;
 
 						return false;
 					}
-					else if (strFilteringOpration == "notequals")
+					else if (strFilteringOperation == "notequals")
 					{
 						if (String.Compare(objOutline.Description, txtKeyword.Text, true, System.Globalization.CultureInfo.CurrentCulture) != 0)
 							return true;

@@ -90,12 +90,10 @@ namespace Samples.Samples.Opml
 		protected void btnLoad_Click(object sender, System.EventArgs e)
 		{
 			OpmlDoc doc =null;
-			DataSet ds = new DataSet();
-			ds.Locale = System.Globalization.CultureInfo.InvariantCulture;
 			try{
 				License.LoadLicense();
 				if(rdSelectUrl.Checked){
-					doc = OpmlDoc.Load(ddlURL.SelectedValue.ToString());
+					doc = OpmlDoc.Load(ddlURL.SelectedValue);
 					ddlURL.Enabled = true;
 					txtUrl.Enabled = false;
 					txtUrl.Text = stringManager.GetString("strHttp");
@@ -108,7 +106,7 @@ namespace Samples.Samples.Opml
 					txtUrl.Enabled = true;
 					ddlURL.Enabled = false;
 				}
-				ds = OpmlLoadGrid(doc);
+				DataSet ds = OpmlLoadGrid(doc);
 				dgRssFeed.DataSource = ds.Tables[0];
 				dgRssFeed.DataBind();
 				dgItem.DataSource = ds.Tables[1];
@@ -191,8 +189,6 @@ namespace Samples.Samples.Opml
 			dataSet.Locale = System.Globalization.CultureInfo.InvariantCulture;
 			DataTable table = new DataTable("OpmlTable");
 			table.Locale = System.Globalization.CultureInfo.InvariantCulture;
-			DataTable table1 = new DataTable("OutlineTable");
-			table1.Locale = System.Globalization.CultureInfo.InvariantCulture;
 			
 			// Here a Table with Columns will create, to store all the Main Elements or Opml
 			DataColumn column = new DataColumn("Element", System.Type.GetType("System.String"));
@@ -277,11 +273,11 @@ namespace Samples.Samples.Opml
 			}
 
 			// Calling a function to fill the Items of the Feed(OPML)
-			table1 = OpmlGridOutline(doc.Body.Outlines);
+			DataTable outlineTable = OpmlGridOutline(doc.Body.Outlines);
 			HtmlEncodeValues(table);
-			HtmlEncodeValues(table1);
+			HtmlEncodeValues(outlineTable);
 			dataSet.Tables.Add(table);
-			dataSet.Tables.Add(table1);
+			dataSet.Tables.Add(outlineTable);
 
 			return dataSet;
 		}

@@ -51,7 +51,7 @@ namespace Samples.Samples.Opml
 						// End
 						
 					}catch(Exception e1){
-						Response.Write(e1.Message.ToString());
+						Response.Write(e1.Message);
 					}
 				}
 			}	

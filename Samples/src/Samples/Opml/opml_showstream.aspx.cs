@@ -54,7 +54,7 @@ namespace Samples.Samples.Opml
 						// End
 					}catch(Exception e1){
 						Response.ContentType = "text/plain";
-						Response.Write(e1.Message.ToString());
+						Response.Write(e1.Message);
 					}
 				}
 			}	
