@@ -23,23 +23,7 @@ namespace Microsoft.Feeds.Interop
 			System.Runtime.InteropServices.UCOMIConnectionPoint pCP = null;
 			// Interface id passed to FindConnectionPoint; it must match the source interface that
 			// IFeedEvents_SinkHelper implements, or no callbacks will arrive.
-			System.Guid CIID_Tmp = new System.Guid(new byte[] {
-						153,
-						92,
-						243,
-						171,
-						129,
-						6,
-						234,
-						71,
-						154,
-						140,
-						20,
-						54,
-						163,
-						117,
-						169,
-						158});
+			System.Guid CIID_Tmp = typeof(Microsoft.Feeds.Interop.IFeedEvents).GUID;
             // Throws if the container has no such connection point; the caller's add then fails
             // inside the lock and nothing is recorded.
             m_ConnectionPointContainer.FindConnectionPoint(ref CIID_Tmp, out pCP);

@@ -101,7 +101,7 @@ namespace LandaBex.Feed.Crawler
 			// premium-only.
 			FeedLicenseContext.EnsurePremium();
 			FeedRequest feedRequest = new FeedRequest();
-			FeedInfoCollection fddInfoCol = new FeedInfoCollection();
+			FeedInfoCollection fddInfoCol;
 
 			try
 			{
@@ -155,7 +155,7 @@ namespace LandaBex.Feed.Crawler
 			}
 
 			FeedRequest feedRequest = new FeedRequest();
-			FeedInfoCollection fddInfoCol = new FeedInfoCollection();
+			FeedInfoCollection fddInfoCol;
 
 			try
 			{
@@ -189,7 +189,7 @@ namespace LandaBex.Feed.Crawler
         {
             // Unlike the Uri overloads, no premium check is made even when advanceMode is true.
             FeedRequest feedRequest = new FeedRequest();
-            FeedInfoCollection fddInfoCol = new FeedInfoCollection();
+            FeedInfoCollection fddInfoCol;
 
             try
             {

@@ -1322,8 +1322,6 @@ namespace LandaBex.Feed.Crawler
 
             string[] ignoreStringArray;
 
-            FeedInfoCollection _feeds = new FeedInfoCollection();
-
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
 
             // get the content from the Stream passed in
@@ -1341,7 +1339,7 @@ namespace LandaBex.Feed.Crawler
             }
 
             // The string overload never returns null, so the null branch below is only a guard.
-            _feeds = Search(sb.ToString(), fdFilter);
+            FeedInfoCollection _feeds = Search(sb.ToString(), fdFilter);
 
             if (_feeds == null)
             {
